@@ -1,0 +1,206 @@
+using Microsoft.SmallBasic.Library;
+
+internal sealed partial class _SmallBasicProgram
+{
+  public _SmallBasicProgram()
+  {
+  }
+
+  internal static void level8()
+  {
+    // Clears the previous screen before the level background is drawn.
+    GraphicsWindow.Clear();
+    GraphicsWindow.BackgroundColor = GraphicsWindow.GetColorFromRGB(255, 255, 255);
+    GraphicsWindow.FontSize = 22;
+    GraphicsWindow.CanResize = "False";
+    GraphicsWindow.BrushColor = GraphicsWindow.GetColorFromRGB(0, 0, 0);
+    GraphicsWindow.DrawImage(background_level_8, 0, 0);
+    // Must be "True" before the options appear, or answerclicked ignores every click on this
+    // level.
+    canrunanswerclicked = "True";
+    _SmallBasicProgram.numbersandcountingoptions();
+    returnbutton = Controls.AddButton(" Regresar ", 1224.5, 50);
+  }
+
+  internal static void level9()
+  {
+    GraphicsWindow.Clear();
+    GraphicsWindow.BackgroundColor = GraphicsWindow.GetColorFromRGB(255, 255, 255);
+    GraphicsWindow.FontSize = 22;
+    GraphicsWindow.CanResize = "False";
+    GraphicsWindow.BrushColor = GraphicsWindow.GetColorFromRGB(0, 0, 0);
+    GraphicsWindow.DrawImage(background_level_9, 0, 0);
+    canrunanswerclicked = "True";
+    _SmallBasicProgram.timeandweatheroptions();
+    returnbutton = Controls.AddButton(" Regresar ", 1224.5, 50);
+  }
+
+  internal static void level10()
+  {
+    GraphicsWindow.Clear();
+    GraphicsWindow.BackgroundColor = GraphicsWindow.GetColorFromRGB(255, 255, 255);
+    GraphicsWindow.FontSize = 22;
+    GraphicsWindow.CanResize = "False";
+    GraphicsWindow.BrushColor = GraphicsWindow.GetColorFromRGB(0, 0, 0);
+    GraphicsWindow.DrawImage(background_level_10, 0, 0);
+    canrunanswerclicked = "True";
+    _SmallBasicProgram.actionsandverbsoptions();
+    returnbutton = Controls.AddButton(" Regresar ", 1224.5, 50);
+  }
+
+  internal static void button_clicked()
+  {
+    clickedbutton = Controls.LastClickedButton;
+    if ((clickedbutton == exitbutton) == true)
+    {
+      Program.End();
+    }
+    else if ((clickedbutton == startbutton) == true || (clickedbutton == returnbuttonb) == true)
+    {
+      _SmallBasicProgram.createrulewindow();
+    }
+    else if ((clickedbutton == nextbutton) == true || (clickedbutton == returnbutton) == true)
+    {
+      _SmallBasicProgram.levelselect();
+    }
+    else if ((clickedbutton == returnbuttona) == true)
+    {
+      _SmallBasicProgram.createmainmenu();
+    }
+    // This loop runs after the chain above for every click. currentlevel is set before the call
+    // because calllevelsubroutine dispatches on it.
+    for (level = 1; (level <= 10) == true; level = level + 1)
+    {
+      if ((clickedbutton == Primitive.GetArrayValue(levelbuttons, level)) == true)
+      {
+        currentlevel = level;
+        _SmallBasicProgram.calllevelsubroutine();
+      }
+    }
+  }
+
+  internal static void calllevelsubroutine()
+  {
+    // A currentlevel outside 1 to 10 draws no level but still reaches the handler line below.
+    if ((currentlevel == 1) == true)
+    {
+      _SmallBasicProgram.level1();
+    }
+    else if ((currentlevel == 2) == true)
+    {
+      _SmallBasicProgram.level2();
+    }
+    else if ((currentlevel == 3) == true)
+    {
+      _SmallBasicProgram.level3();
+    }
+    else if ((currentlevel == 4) == true)
+    {
+      _SmallBasicProgram.level4();
+    }
+    else if ((currentlevel == 5) == true)
+    {
+      _SmallBasicProgram.level5();
+    }
+    else if ((currentlevel == 6) == true)
+    {
+      _SmallBasicProgram.level6();
+    }
+    else if ((currentlevel == 7) == true)
+    {
+      _SmallBasicProgram.level7();
+    }
+    else if ((currentlevel == 8) == true)
+    {
+      _SmallBasicProgram.level8();
+    }
+    else if ((currentlevel == 9) == true)
+    {
+      _SmallBasicProgram.level9();
+    }
+    else if ((currentlevel == 10) == true)
+    {
+      _SmallBasicProgram.level10();
+    }
+    // Adds answerclicked as a ButtonClicked handler after the level is drawn. It only acts while
+    // canrunanswerclicked is "True".
+    Controls.ButtonClicked += new SmallBasicCallback(answerclicked);
+  }
+
+  internal static void answerclicked()
+  {
+    if ((canrunanswerclicked == "True") == true)
+    {
+      a = Controls.LastClickedButton;
+      // A click counts as right only if the clicked button's caption equals correctoption, so the
+      // correct answer can sit on any of the four buttons.
+      if ((a == op1 && Controls.GetButtonCaption(op1) == correctoption) == true)
+      {
+        // ShowMessage waits for the player to close it, so the cheer plays until then and is
+        // stopped afterwards.
+        Sound.Play(winnersound);
+        GraphicsWindow.ShowMessage("FELICIDADES", "Message");
+        Sound.Stop(winnersound);
+        _SmallBasicProgram.levelselect();
+      }
+      else if ((a == op2 && Controls.GetButtonCaption(op2) == correctoption) == true)
+      {
+        Sound.Play(winnersound);
+        GraphicsWindow.ShowMessage("FELICIDADES", "Message");
+        Sound.Stop(winnersound);
+        _SmallBasicProgram.levelselect();
+      }
+      else if ((a == op3 && Controls.GetButtonCaption(op3) == correctoption) == true)
+      {
+        Sound.Play(winnersound);
+        GraphicsWindow.ShowMessage("FELICIDADES", "Message");
+        Sound.Stop(winnersound);
+        _SmallBasicProgram.levelselect();
+      }
+      else if ((a == op4 && Controls.GetButtonCaption(op4) == correctoption) == true)
+      {
+        Sound.Play(winnersound);
+        GraphicsWindow.ShowMessage("FELICIDADES", "Message");
+        Sound.Stop(winnersound);
+        _SmallBasicProgram.levelselect();
+      }
+      else if ((a == returnbutton) == true)
+      {
+        _SmallBasicProgram.levelselect();
+      }
+      else if ((a == op1s || a == op2s || a == op3s || a == op4s) == true)
+      {
+        if ((a == op1s) == true)
+        {
+          Sound.Play(Primitive.GetArrayValue(optionsarraysound, 1));
+          Program.Delay(2000);
+          Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 1));
+        }
+        else if ((a == op2s) == true)
+        {
+          Sound.Play(Primitive.GetArrayValue(optionsarraysound, 2));
+          Program.Delay(2000);
+          Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 2));
+        }
+        else if ((a == op3s) == true)
+        {
+          Sound.Play(Primitive.GetArrayValue(optionsarraysound, 3));
+          Program.Delay(2000);
+          Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 3));
+        }
+        else if ((a == op4s) == true)
+        {
+          Sound.Play(Primitive.GetArrayValue(optionsarraysound, 4));
+          Program.Delay(2000);
+          Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 4));
+        }
+      }
+      else
+      {
+        Sound.Play(gameoversound);
+        GraphicsWindow.ShowMessage("VUELVE A INTENTAR", "Message");
+        Sound.Stop(gameoversound);
+      }
+    }
+  }
+}
