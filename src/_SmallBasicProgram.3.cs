@@ -26,11 +26,10 @@ internal sealed partial class _SmallBasicProgram
 		optionindex = 2;
 		optionsarraypic = Primitive.SetArrayValue(correctoptionpic, optionsarraypic, 1);
 		optionsarraysound = Primitive.SetArrayValue(correctoptionsound, optionsarraysound, 1);
-		// The scan starts at a random entry so the distractors vary between rounds. It runs only
-		// up to entry 12 and does not wrap round. With a start of 11, for example, at most two
-		// entries are examined.
+		// The scan starts at a random entry so the distractors vary between rounds. It wraps round
+		// from entry 12 to entry 1 and stops once slots 2 to 4 are filled.
 		i = Math.GetRandomNumber(12);
-		while (Primitive.ConvertToBoolean((i <= 12)))
+		while (Primitive.ConvertToBoolean((optionindex <= 4)))
 		{
 			// Entries are compared by word text, so any entry whose text equals the target is
 			// never offered as a distractor. Once slot 4 is filled, the rest of the scan writes
@@ -42,7 +41,7 @@ internal sealed partial class _SmallBasicProgram
 				optionsarraysound = Primitive.SetArrayValue(Primitive.GetArrayValue(everydayobjectssounds, i), optionsarraysound, optionindex);
 				optionindex = optionindex + 1;
 			}
-			i = i + 1;
+			i = Math.Remainder(i, 12) + 1;
 		}
 		// This is a Fisher–Yates shuffle from the item count down to slot 2. Each pass swaps slot
 		// i with a random slot j from 1 to i.
@@ -100,9 +99,9 @@ internal sealed partial class _SmallBasicProgram
 		optionindex = 2;
 		optionsarraypic = Primitive.SetArrayValue(correctoptionpic, optionsarraypic, 1);
 		optionsarraysound = Primitive.SetArrayValue(correctoptionsound, optionsarraysound, 1);
-		// The scan starts at a random entry and stops at 12 without wrapping.
+		// The scan starts at a random entry and wraps round from 12 to 1.
 		i = Math.GetRandomNumber(12);
-		while (Primitive.ConvertToBoolean((i <= 12)))
+		while (Primitive.ConvertToBoolean((optionindex <= 4)))
 		{
 			if (Primitive.ConvertToBoolean(Primitive.op_And((optionindex <= 4), Primitive.GetArrayValue(geometricshapes, i) != correctoption)))
 			{
@@ -111,7 +110,7 @@ internal sealed partial class _SmallBasicProgram
 				optionsarraysound = Primitive.SetArrayValue(Primitive.GetArrayValue(geometricshapessounds, i), optionsarraysound, optionindex);
 				optionindex = optionindex + 1;
 			}
-			i = i + 1;
+			i = Math.Remainder(i, 12) + 1;
 		}
 		i = Array.GetItemCount(optionsarray);
 		while ((Primitive.ConvertToBoolean((-1 < 0)) ? Primitive.ConvertToBoolean((i >= 2)) : Primitive.ConvertToBoolean((i <= 2))))
@@ -161,9 +160,9 @@ internal sealed partial class _SmallBasicProgram
 		optionindex = 2;
 		optionsarraypic = Primitive.SetArrayValue(correctoptionpic, optionsarraypic, 1);
 		optionsarraysound = Primitive.SetArrayValue(correctoptionsound, optionsarraysound, 1);
-		// The scan starts at a random entry and stops at 12 without wrapping.
+		// The scan starts at a random entry and wraps round from 12 to 1.
 		i = Math.GetRandomNumber(12);
-		while (Primitive.ConvertToBoolean((i <= 12)))
+		while (Primitive.ConvertToBoolean((optionindex <= 4)))
 		{
 			if (Primitive.ConvertToBoolean(Primitive.op_And((optionindex <= 4), Primitive.GetArrayValue(clothing, i) != correctoption)))
 			{
@@ -172,7 +171,7 @@ internal sealed partial class _SmallBasicProgram
 				optionsarraysound = Primitive.SetArrayValue(Primitive.GetArrayValue(clothingsounds, i), optionsarraysound, optionindex);
 				optionindex = optionindex + 1;
 			}
-			i = i + 1;
+			i = Math.Remainder(i, 12) + 1;
 		}
 		i = Array.GetItemCount(optionsarray);
 		while ((Primitive.ConvertToBoolean((-1 < 0)) ? Primitive.ConvertToBoolean((i >= 2)) : Primitive.ConvertToBoolean((i <= 2))))

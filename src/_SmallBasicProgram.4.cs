@@ -22,9 +22,9 @@ internal sealed partial class _SmallBasicProgram
         optionindex = 2;
         optionsarraypic = Primitive.SetArrayValue(correctoptionpic, optionsarraypic, 1);
         optionsarraysound = Primitive.SetArrayValue(correctoptionsound, optionsarraysound, 1);
-        // The scan starts at a random index and walks up to 12, so each question draws its
-        // distractors from a different part of the list.
-        for (i = Math.GetRandomNumber(12); Primitive.ConvertToBoolean(i <= 12); i = i + 1) {
+        // The scan starts at a random index and wraps round from 12 to 1 until slots 2 to 4 are
+        // filled, so each question draws its distractors from a different part of the list.
+        for (i = Math.GetRandomNumber(12); Primitive.ConvertToBoolean(optionindex <= 4); i = Math.Remainder(i, 12) + 1) {
             // Comparing by word text skips the target itself and any entry with the same word.
             // Requiring optionindex <= 4 stops filling once slots 2, 3 and 4 are taken.
             if (Primitive.ConvertToBoolean(Primitive.op_And((optionindex <= 4), Primitive.GetArrayValue(foodanddrinks, i) != correctoption))) {
@@ -96,7 +96,7 @@ internal sealed partial class _SmallBasicProgram
         optionindex = 2;
         optionsarraypic = Primitive.SetArrayValue(correctoptionpic, optionsarraypic, 1);
         optionsarraysound = Primitive.SetArrayValue(correctoptionsound, optionsarraysound, 1);
-        for (i = Math.GetRandomNumber(12); Primitive.ConvertToBoolean(i <= 12); i = i + 1) {
+        for (i = Math.GetRandomNumber(12); Primitive.ConvertToBoolean(optionindex <= 4); i = Math.Remainder(i, 12) + 1) {
             if (Primitive.ConvertToBoolean(Primitive.op_And((optionindex <= 4), Primitive.GetArrayValue(bodyparts, i) != correctoption))) {
                 optionsarray = Primitive.SetArrayValue(Primitive.GetArrayValue(bodyparts, i), optionsarray, optionindex);
                 optionsarraypic = Primitive.SetArrayValue(Primitive.GetArrayValue(bodypartspics, i), optionsarraypic, optionindex);
@@ -150,7 +150,7 @@ internal sealed partial class _SmallBasicProgram
         optionindex = 2;
         optionsarraypic = Primitive.SetArrayValue(correctoptionpic, optionsarraypic, 1);
         optionsarraysound = Primitive.SetArrayValue(correctoptionsound, optionsarraysound, 1);
-        for (i = Math.GetRandomNumber(12); Primitive.ConvertToBoolean(i <= 12); i = i + 1) {
+        for (i = Math.GetRandomNumber(12); Primitive.ConvertToBoolean(optionindex <= 4); i = Math.Remainder(i, 12) + 1) {
             if (Primitive.ConvertToBoolean(Primitive.op_And((optionindex <= 4), Primitive.GetArrayValue(numbersandcounting, i) != correctoption))) {
                 optionsarray = Primitive.SetArrayValue(Primitive.GetArrayValue(numbersandcounting, i), optionsarray, optionindex);
                 optionsarraypic = Primitive.SetArrayValue(Primitive.GetArrayValue(numbersandcountingpics, i), optionsarraypic, optionindex);

@@ -23,11 +23,12 @@ internal sealed partial class _SmallBasicProgram
         optionsarraypic = Primitive.SetArrayValue(correctoptionpic, optionsarraypic, 1);
         optionsarraysound = Primitive.SetArrayValue(correctoptionsound, optionsarraysound, 1);
 
-        // Wrong choices are taken in order from a random starting index upward to 12. This gives a
-        // different set of neighbours each round.
+        // Wrong choices are taken in order from a random starting index upward, wrapping round from
+        // 12 to 1, until slots 2 to 4 are filled. This gives a different set of neighbours each
+        // round.
         i = Math.GetRandomNumber(12);
 
-        while (Primitive.ConvertToBoolean(i <= 12))
+        while (Primitive.ConvertToBoolean(optionindex <= 4))
         {
             // optionindex <= 4 stops filling once slots 2 to 4 are used. The text comparison skips
             // any entry equal to the correct word, so the answer never appears twice, even if the
@@ -39,7 +40,7 @@ internal sealed partial class _SmallBasicProgram
                 optionsarraysound = Primitive.SetArrayValue(Primitive.GetArrayValue(timeandweathersounds, i), optionsarraysound, optionindex);
                 optionindex = optionindex + 1;
             }
-            i = i + 1;
+            i = Math.Remainder(i, 12) + 1;
         }
 
         // This is a Fisher-Yates shuffle from the last slot down to slot 2. With 4 items, i takes
@@ -110,7 +111,7 @@ internal sealed partial class _SmallBasicProgram
 
         i = Math.GetRandomNumber(12);
 
-        while (Primitive.ConvertToBoolean(i <= 12))
+        while (Primitive.ConvertToBoolean(optionindex <= 4))
         {
            if (Primitive.ConvertToBoolean(Primitive.op_And(optionindex <= 4, Primitive.GetArrayValue(actionsandverbs, i) != correctoption)))
            {
@@ -119,7 +120,7 @@ internal sealed partial class _SmallBasicProgram
                 optionsarraysound = Primitive.SetArrayValue(Primitive.GetArrayValue(actionsandverbssounds, i), optionsarraysound, optionindex);
                 optionindex = optionindex + 1;
            }
-           i = i + 1;
+           i = Math.Remainder(i, 12) + 1;
         }
 
      // This is the same shuffle as above. All three arrays must be swapped together.

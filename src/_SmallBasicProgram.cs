@@ -460,4 +460,9 @@ internal sealed partial class _SmallBasicProgram
         TextWindow.PauseIfVisible();
         SmallBasicApplication.EndProgram();
     }
+
+    private static void Main()
+    {
+        _Main();
+    }
 }
