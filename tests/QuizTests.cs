@@ -101,7 +101,8 @@ public class QuizTests
         Levels();
         Round(1);
         var sounds = Listen();
-        foreach (var word in Buttons().Where(button => Words().Contains(Caption(button))))
+        var words = Words();
+        foreach (var word in Buttons().Where(button => words.Contains(Caption(button))))
         {
             Click(Buttons().Single(button => Caption(button) == "🎶" && button.Top == word.Top && button.Left == word.Left + 155));
             WaitFor(() => sounds().Contains(Path.Combine("Colors", Caption(word) + ".wav")));
