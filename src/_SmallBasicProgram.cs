@@ -278,7 +278,7 @@ internal sealed partial class _SmallBasicProgram
         foodanddrinkssounds["8"] = path + ".\\Sounds\\FoodAndDrinks\\Juice.wav";
         foodanddrinkssounds["9"] = path + ".\\Sounds\\FoodAndDrinks\\Water.wav";
         foodanddrinkssounds["10"] = path + ".\\Sounds\\FoodAndDrinks\\Cake.wav";
-        foodanddrinkssounds["11"] = path + ".\\Sounds\\FoodAndDrinks\\ Pizza.wav";
+        foodanddrinkssounds["11"] = path + ".\\Sounds\\FoodAndDrinks\\Pizza.wav";
         foodanddrinkssounds["12"] = path + ".\\Sounds\\FoodAndDrinks\\Ice_Cream.wav";
         // Body parts make up the seventh theme, with pictures in Level7 and sounds in BodyParts.
         bodyparts["1"] = "Head";
