@@ -2,10 +2,6 @@ using Microsoft.SmallBasic.Library;
 
 internal sealed partial class _SmallBasicProgram
 {
-  public _SmallBasicProgram()
-  {
-  }
-
   internal static void level8()
   {
     // Clears the previous screen before the level background is drawn.
@@ -18,7 +14,7 @@ internal sealed partial class _SmallBasicProgram
     // Must be "True" before the options appear, or answerclicked ignores every click on this
     // level.
     canrunanswerclicked = "True";
-    _SmallBasicProgram.numbersandcountingoptions();
+    numbersandcountingoptions();
     returnbutton = Controls.AddButton(" Regresar ", 1224.5, 50);
   }
 
@@ -31,7 +27,7 @@ internal sealed partial class _SmallBasicProgram
     GraphicsWindow.BrushColor = GraphicsWindow.GetColorFromRGB(0, 0, 0);
     GraphicsWindow.DrawImage(background_level_9, 0, 0);
     canrunanswerclicked = "True";
-    _SmallBasicProgram.timeandweatheroptions();
+    timeandweatheroptions();
     returnbutton = Controls.AddButton(" Regresar ", 1224.5, 50);
   }
 
@@ -44,37 +40,37 @@ internal sealed partial class _SmallBasicProgram
     GraphicsWindow.BrushColor = GraphicsWindow.GetColorFromRGB(0, 0, 0);
     GraphicsWindow.DrawImage(background_level_10, 0, 0);
     canrunanswerclicked = "True";
-    _SmallBasicProgram.actionsandverbsoptions();
+    actionsandverbsoptions();
     returnbutton = Controls.AddButton(" Regresar ", 1224.5, 50);
   }
 
   internal static void button_clicked()
   {
     clickedbutton = Controls.LastClickedButton;
-    if ((clickedbutton == exitbutton) == true)
+    if (clickedbutton == exitbutton)
     {
       Program.End();
     }
-    else if ((clickedbutton == startbutton) == true || (clickedbutton == returnbuttonb) == true)
+    else if (clickedbutton == startbutton || clickedbutton == returnbuttonb)
     {
-      _SmallBasicProgram.createrulewindow();
+      createrulewindow();
     }
-    else if ((clickedbutton == nextbutton) == true || (clickedbutton == returnbutton) == true)
+    else if (clickedbutton == nextbutton || clickedbutton == returnbutton)
     {
-      _SmallBasicProgram.levelselect();
+      levelselect();
     }
-    else if ((clickedbutton == returnbuttona) == true)
+    else if (clickedbutton == returnbuttona)
     {
-      _SmallBasicProgram.createmainmenu();
+      createmainmenu();
     }
     // This loop runs after the chain above for every click. currentlevel is set before the call
     // because calllevelsubroutine dispatches on it.
-    for (level = 1; (level <= 10) == true; level = level + 1)
+    for (level = 1; level <= 10; level = level + 1)
     {
-      if ((clickedbutton == Primitive.GetArrayValue(levelbuttons, level)) == true)
+      if (clickedbutton == Primitive.GetArrayValue(levelbuttons, level))
       {
         currentlevel = level;
-        _SmallBasicProgram.calllevelsubroutine();
+        calllevelsubroutine();
       }
     }
   }
@@ -82,113 +78,113 @@ internal sealed partial class _SmallBasicProgram
   internal static void calllevelsubroutine()
   {
     // A currentlevel outside 1 to 10 draws no level but still reaches the handler line below.
-    if ((currentlevel == 1) == true)
+    if (currentlevel == 1)
     {
-      _SmallBasicProgram.level1();
+      level1();
     }
-    else if ((currentlevel == 2) == true)
+    else if (currentlevel == 2)
     {
-      _SmallBasicProgram.level2();
+      level2();
     }
-    else if ((currentlevel == 3) == true)
+    else if (currentlevel == 3)
     {
-      _SmallBasicProgram.level3();
+      level3();
     }
-    else if ((currentlevel == 4) == true)
+    else if (currentlevel == 4)
     {
-      _SmallBasicProgram.level4();
+      level4();
     }
-    else if ((currentlevel == 5) == true)
+    else if (currentlevel == 5)
     {
-      _SmallBasicProgram.level5();
+      level5();
     }
-    else if ((currentlevel == 6) == true)
+    else if (currentlevel == 6)
     {
-      _SmallBasicProgram.level6();
+      level6();
     }
-    else if ((currentlevel == 7) == true)
+    else if (currentlevel == 7)
     {
-      _SmallBasicProgram.level7();
+      level7();
     }
-    else if ((currentlevel == 8) == true)
+    else if (currentlevel == 8)
     {
-      _SmallBasicProgram.level8();
+      level8();
     }
-    else if ((currentlevel == 9) == true)
+    else if (currentlevel == 9)
     {
-      _SmallBasicProgram.level9();
+      level9();
     }
-    else if ((currentlevel == 10) == true)
+    else if (currentlevel == 10)
     {
-      _SmallBasicProgram.level10();
+      level10();
     }
     // Adds answerclicked as a ButtonClicked handler after the level is drawn. It only acts while
     // canrunanswerclicked is "True".
-    Controls.ButtonClicked += new SmallBasicCallback(answerclicked);
+    Controls.ButtonClicked += answerclicked;
   }
 
   internal static void answerclicked()
   {
-    if ((canrunanswerclicked == "True") == true)
+    if (canrunanswerclicked == "True")
     {
       a = Controls.LastClickedButton;
       // A click counts as right only if the clicked button's caption equals correctoption, so the
       // correct answer can sit on any of the four buttons.
-      if ((a == op1 && Controls.GetButtonCaption(op1) == correctoption) == true)
+      if (a == op1 && Controls.GetButtonCaption(op1) == correctoption)
       {
         // ShowMessage waits for the player to close it, so the cheer plays until then and is
         // stopped afterwards.
         Sound.Play(winnersound);
         GraphicsWindow.ShowMessage("FELICIDADES", "Message");
         Sound.Stop(winnersound);
-        _SmallBasicProgram.levelselect();
+        levelselect();
       }
-      else if ((a == op2 && Controls.GetButtonCaption(op2) == correctoption) == true)
+      else if (a == op2 && Controls.GetButtonCaption(op2) == correctoption)
       {
         Sound.Play(winnersound);
         GraphicsWindow.ShowMessage("FELICIDADES", "Message");
         Sound.Stop(winnersound);
-        _SmallBasicProgram.levelselect();
+        levelselect();
       }
-      else if ((a == op3 && Controls.GetButtonCaption(op3) == correctoption) == true)
+      else if (a == op3 && Controls.GetButtonCaption(op3) == correctoption)
       {
         Sound.Play(winnersound);
         GraphicsWindow.ShowMessage("FELICIDADES", "Message");
         Sound.Stop(winnersound);
-        _SmallBasicProgram.levelselect();
+        levelselect();
       }
-      else if ((a == op4 && Controls.GetButtonCaption(op4) == correctoption) == true)
+      else if (a == op4 && Controls.GetButtonCaption(op4) == correctoption)
       {
         Sound.Play(winnersound);
         GraphicsWindow.ShowMessage("FELICIDADES", "Message");
         Sound.Stop(winnersound);
-        _SmallBasicProgram.levelselect();
+        levelselect();
       }
-      else if ((a == returnbutton) == true)
+      else if (a == returnbutton)
       {
-        _SmallBasicProgram.levelselect();
+        levelselect();
       }
-      else if ((a == op1s || a == op2s || a == op3s || a == op4s) == true)
+      else if (a == op1s || a == op2s || a == op3s || a == op4s)
       {
-        if ((a == op1s) == true)
+        if (a == op1s)
         {
           Sound.Play(Primitive.GetArrayValue(optionsarraysound, 1));
           Program.Delay(2000);
           Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 1));
         }
-        else if ((a == op2s) == true)
+        else if (a == op2s)
         {
           Sound.Play(Primitive.GetArrayValue(optionsarraysound, 2));
           Program.Delay(2000);
           Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 2));
         }
-        else if ((a == op3s) == true)
+        else if (a == op3s)
         {
           Sound.Play(Primitive.GetArrayValue(optionsarraysound, 3));
           Program.Delay(2000);
           Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 3));
         }
-        else if ((a == op4s) == true)
+        else if (a == op4s)
         {
           Sound.Play(Primitive.GetArrayValue(optionsarraysound, 4));
           Program.Delay(2000);
