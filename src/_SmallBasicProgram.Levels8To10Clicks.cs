@@ -127,10 +127,10 @@ internal sealed partial class _SmallBasicProgram
   {
     if (canrunanswerclicked == "True")
     {
-      a = Controls.LastClickedButton;
+      clickedanswerbutton = Controls.LastClickedButton;
       // A click counts as right only if the clicked button's caption equals correctoption, so the
       // correct answer can sit on any of the four buttons.
-      if (a == op1 && Controls.GetButtonCaption(op1) == correctoption)
+      if (clickedanswerbutton == op1 && Controls.GetButtonCaption(op1) == correctoption)
       {
         // ShowMessage waits for the player to close it, so the cheer plays until then and is
         // stopped afterwards.
@@ -139,52 +139,52 @@ internal sealed partial class _SmallBasicProgram
         Sound.Stop(winnersound);
         levelselect();
       }
-      else if (a == op2 && Controls.GetButtonCaption(op2) == correctoption)
+      else if (clickedanswerbutton == op2 && Controls.GetButtonCaption(op2) == correctoption)
       {
         Sound.Play(winnersound);
         GraphicsWindow.ShowMessage("FELICIDADES", "Message");
         Sound.Stop(winnersound);
         levelselect();
       }
-      else if (a == op3 && Controls.GetButtonCaption(op3) == correctoption)
+      else if (clickedanswerbutton == op3 && Controls.GetButtonCaption(op3) == correctoption)
       {
         Sound.Play(winnersound);
         GraphicsWindow.ShowMessage("FELICIDADES", "Message");
         Sound.Stop(winnersound);
         levelselect();
       }
-      else if (a == op4 && Controls.GetButtonCaption(op4) == correctoption)
+      else if (clickedanswerbutton == op4 && Controls.GetButtonCaption(op4) == correctoption)
       {
         Sound.Play(winnersound);
         GraphicsWindow.ShowMessage("FELICIDADES", "Message");
         Sound.Stop(winnersound);
         levelselect();
       }
-      else if (a == returnbutton)
+      else if (clickedanswerbutton == returnbutton)
       {
         levelselect();
       }
-      else if (a == op1s || a == op2s || a == op3s || a == op4s)
+      else if (clickedanswerbutton == op1s || clickedanswerbutton == op2s || clickedanswerbutton == op3s || clickedanswerbutton == op4s)
       {
-        if (a == op1s)
+        if (clickedanswerbutton == op1s)
         {
           Sound.Play(Primitive.GetArrayValue(optionsarraysound, 1));
           Program.Delay(2000);
           Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 1));
         }
-        else if (a == op2s)
+        else if (clickedanswerbutton == op2s)
         {
           Sound.Play(Primitive.GetArrayValue(optionsarraysound, 2));
           Program.Delay(2000);
           Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 2));
         }
-        else if (a == op3s)
+        else if (clickedanswerbutton == op3s)
         {
           Sound.Play(Primitive.GetArrayValue(optionsarraysound, 3));
           Program.Delay(2000);
           Sound.Stop(Primitive.GetArrayValue(optionsarraysound, 3));
         }
-        else if (a == op4s)
+        else if (clickedanswerbutton == op4s)
         {
           Sound.Play(Primitive.GetArrayValue(optionsarraysound, 4));
           Program.Delay(2000);

@@ -160,5 +160,5 @@ internal sealed partial class _SmallBasicProgram
 
     private static Microsoft.SmallBasic.Library.Primitive currentlevel;
 
-    private static Microsoft.SmallBasic.Library.Primitive a;
+    private static Microsoft.SmallBasic.Library.Primitive clickedanswerbutton;
 }
