@@ -4,7 +4,7 @@ internal sealed partial class _SmallBasicProgram
 {
     internal static void timeandweatheroptions()
     {
-        // A white brush is used for the prompt word drawn on the background at 59. The brush is
+        // A white brush is used for the prompt word drawn on the background. The brush is
         // switched to black before the buttons.
         GraphicsWindow.BrushColor = GraphicsWindow.GetColorFromRGB(255, 255, 255);
 
