@@ -57,10 +57,9 @@ namespace cardgame
         public static string complexity = "Easy";
         public static int steps = 3;
         /// <summary>
-        /// These are ConsoleColor values: 11 is Cyan and 0 is Black. Only theme[0] is changed by
-        /// Settings.
+        /// These are ConsoleColor values. Only theme[0] is changed by Settings.
         /// </summary>
-        public static int[] theme = { 11, 0 }; // (Cyan,Black)
+        public static int[] theme = { (int)ConsoleColor.Cyan, (int)ConsoleColor.Black };
         public static (int,int) Elo;
         public static string pathtofile;
 
@@ -540,29 +539,28 @@ namespace cardgame
             }
             else if (indexBrange == 2)
             {
-                // Each value is the ConsoleColor matching its key: 11 Cyan, 12 Red, 9 Blue, 15
-                // White, 14 Yellow. Any other key leaves the theme unchanged.
+                // Any other key leaves the theme unchanged.
                 switch (comand)
                 {
                     case 'C':
                     case 'c':
-                        theme[0] = 11;
+                        theme[0] = (int)ConsoleColor.Cyan;
                         break;
                     case 'R':
                     case 'r':
-                        theme[0] = 12;
+                        theme[0] = (int)ConsoleColor.Red;
                         break;
                     case 'B':
                     case 'b':
-                        theme[0] = 9;
+                        theme[0] = (int)ConsoleColor.Blue;
                         break;
                     case 'W':
                     case 'w':
-                        theme[0] = 15;
+                        theme[0] = (int)ConsoleColor.White;
                         break;
                     case 'Y':
                     case 'y':
-                        theme[0] = 14;
+                        theme[0] = (int)ConsoleColor.Yellow;
                         break;
                 }
             }
