@@ -37,12 +37,12 @@ namespace cardgame
         public List<int> LastPlayerSteps = new List<int>();
 
         /// <summary>
-        /// A card that is in play moves up 5 rows and the opponent's card moves down 5 rows. For
-        /// the enemy this takes Y from 0 to 5, which DrawField treats as revealed.
+        /// The player's card moves up 5 rows and the enemy's card moves down 5 rows. For the
+        /// enemy this takes Y from 0 to 5, which DrawField treats as revealed.
         /// </summary>
-        public void TakeMove(int index,bool IsAlive) 
+        public void TakeMove(int index,bool IsPlayer) 
         {
-            if (!IsAlive)
+            if (!IsPlayer)
             {
                 Cards[index].Y += 5;
             }
