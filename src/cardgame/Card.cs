@@ -103,7 +103,6 @@ namespace cardgame
             List<Card> cards = new List<Card>();
             for (int i = 0; i < cardsCount; i++)
             {
-                int id = i;
                 // The upper bound of Random.Next is exclusive, so hp falls in 100..309 and damage
                 // in 100..299. Either stat can match the other side's stat exactly.
                 int health = rand.Next(100, 310);
@@ -111,7 +110,7 @@ namespace cardgame
                 // NumValues is excluded by the exclusive upper bound, so only real names are
                 // picked.
                 string name = ((CardName)rand.Next(0, (int)CardName.NumValues)).ToString();
-                Card card_descr = new Card(id, damage, health, name, (i) * 20, PosY, IsVisible);
+                Card card_descr = new Card(i, damage, health, name, i * 20, PosY, IsVisible);
                 cards.Add(card_descr);
             }
             return cards;
@@ -205,8 +204,7 @@ namespace cardgame
             Console.ResetColor();
             Console.SetCursorPosition(50, 22);
 
-            char comand = Console.ReadKey().KeyChar;
-            return comand;
+            return Console.ReadKey().KeyChar;
         }
 
         public static void DrawSettings(Player player, Card Card) 
