@@ -16,7 +16,7 @@ public class CardGameTests : IDisposable
         Directory.CreateDirectory(folder);
         Directory.SetCurrentDirectory(folder);
         Program.complexity = "Easy";
-        Program.theme[0] = 11;
+        Program.theme[0] = (int)ConsoleColor.Cyan;
         Program.steps = 3;
     }
 
@@ -164,11 +164,11 @@ public class CardGameTests : IDisposable
     [InlineData('m', 1, "Medium", 0)]
     [InlineData('H', 1, "Hard", 0)]
     [InlineData('x', 1, "unset", 0)]
-    [InlineData('c', 2, "unset", 11)]
-    [InlineData('R', 2, "unset", 12)]
-    [InlineData('y', 2, "unset", 14)]
-    [InlineData('B', 2, "unset", 9)]
-    [InlineData('w', 2, "unset", 15)]
+    [InlineData('c', 2, "unset", (int)ConsoleColor.Cyan)]
+    [InlineData('R', 2, "unset", (int)ConsoleColor.Red)]
+    [InlineData('y', 2, "unset", (int)ConsoleColor.Yellow)]
+    [InlineData('B', 2, "unset", (int)ConsoleColor.Blue)]
+    [InlineData('w', 2, "unset", (int)ConsoleColor.White)]
     [InlineData('x', 2, "unset", 0)]
     public void Settings_SetsByKey_AndAnUnknownKeyChangesNothing(char key, int range, string complexity, int theme)
     {
